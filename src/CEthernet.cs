@@ -41,6 +41,30 @@ namespace NetConfig
 			this._REQ_SET_ETH_PKT._T._DATA._T._INACTIVE = COMM_PKT.ReverseBytes(iActive);
 		}
 
+		public unsafe void SetIp(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_ETH_PKT._T._DATA._T._IP)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetGw(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_ETH_PKT._T._DATA._T._GW)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetNm(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_ETH_PKT._T._DATA._T._NM)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetMAC(string sMac)
+		{
+			fixed (byte* ptr = this._REQ_SET_ETH_PKT._T._DATA._T._MAC)
+				COMM_PKT.EncodeMac(sMac, ptr);
+		}
+
 		/// <summary>
 		/// Zeroes all 31 request bytes: a 7-byte header, 23 bytes of data and 1 CRC byte.
 		/// </summary>

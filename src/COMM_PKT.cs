@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Runtime.InteropServices;
 
 namespace NetConfig
 {
@@ -39,6 +41,53 @@ namespace NetConfig
             Array.Reverse(ay);
             return BitConverter.ToUInt16(ay, 0);
         }
+        /// <summary>
+        /// Writes a dotted IPv4 address as its 4 bytes, "192.168.0.2" as C0 A8 00 02.
+        /// </summary>
+        public static unsafe void EncodeIp(string sIp, byte* pDst)
+        {
+            Marshal.Copy(IPAddress.Parse(sIp).GetAddressBytes(), 0, (IntPtr)pDst, 4);
+        }
+
+        public static unsafe string DecodeIp(byte* pSrc)
+        {
+            return String.Format("{0}.{1}.{2}.{3}", pSrc[0], pSrc[1], pSrc[2], pSrc[3]);
+        }
+
+        /// <summary>
+        /// Writes a MAC address written as "01-23-45-67-89-0A" as its 6 bytes.
+        /// </summary>
+        public static unsafe void EncodeMac(string sMac, byte* pDst)
+        {
+            string[] s = sMac.Split('-');
+            for (int i = 0; i < 6; i++)
+            {
+                pDst[i] = Convert.ToByte(s[i], 16);
+            }
+        }
+
+        public static unsafe string DecodeMac(byte* pSrc)
+        {
+            return String.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", pSrc[0], pSrc[1], pSrc[2], pSrc[3], pSrc[4], pSrc[5]);
+        }
+
+        /// <summary>
+        /// Completes a setting request in place: the 5 header bytes of aHead, the data length
+        /// big-endian in bytes 5 and 6, and the checksum of everything before it after the data.
+        /// Returns the whole request for sending.
+        /// </summary>
+        public static unsafe byte[] MakeSetRequest(byte[] aHead, byte* pPkt, ushort iDataSize)
+        {
+            byte[] bData = new byte[7 + iDataSize + 1];
+            Marshal.Copy(aHead, 0, (IntPtr)pPkt, 5);
+            pPkt[5] = (byte)(iDataSize >> 8);
+            pPkt[6] = (byte)iDataSize;
+            Marshal.Copy((IntPtr)pPkt, bData, 0, 7 + iDataSize);
+            pPkt[7 + iDataSize] = GLOBAL._CHECKSUM._Proc(ref bData, (uint)(7 + iDataSize));
+            bData[7 + iDataSize] = pPkt[7 + iDataSize];
+            return bData;
+        }
+
         /// <summary>
         /// Fixed byte counts for each packet and its payload section; buffers are sized from these,
         /// so a change must match the device format.

@@ -66,6 +66,67 @@ namespace NetConfig
 			}
 		}
 
+		public unsafe void SetIp(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._IP)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetGw(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._GW)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetNm(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._NM)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetDnsA(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._DNS_A)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetDnsB(string sIp)
+		{
+			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._DNS_B)
+				COMM_PKT.EncodeIp(sIp, ptr);
+		}
+
+		public unsafe void SetMac(string sMac)
+		{
+			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._MAC)
+				COMM_PKT.EncodeMac(sMac, ptr);
+		}
+
+		/// <summary>
+		/// The station settings in the _STA part of a 301-byte scan reply. The end point is left to
+		/// the caller.
+		/// </summary>
+		public static unsafe CWireless._STA_ENTRY_T GetStaEntry(ref CWireless._RSP_SET_WIS_PKT_T pkt)
+		{
+			CWireless._STA_ENTRY_T entry = new CWireless._STA_ENTRY_T();
+			fixed (byte* ptr = pkt._BUFFER)
+			{
+				CWireless._STA_STRUCT_T* sta = &((CWireless._RSP_SET_WIS_T*)ptr)->_DATA._T._STA;
+				// A full field has no zero terminator, so each text is read to its field's end.
+				entry._SSID = new string((sbyte*)sta->_SSID, 0, 32).Split('\0')[0];
+				entry._PASS = new string((sbyte*)sta->_PASS, 0, 64).Split('\0')[0];
+				entry._STATIC = sta->_STATIC != 0;
+				entry._IP = COMM_PKT.DecodeIp(sta->_IP);
+				entry._GW = COMM_PKT.DecodeIp(sta->_GW);
+				entry._NM = COMM_PKT.DecodeIp(sta->_NM);
+				entry._DNS_A = COMM_PKT.DecodeIp(sta->_DNS_A);
+				entry._DNS_B = COMM_PKT.DecodeIp(sta->_DNS_B);
+				entry._MAC = COMM_PKT.DecodeMac(sta->_MAC);
+				entry._CHANNEL = sta->_CHANNEL;
+			}
+			return entry;
+		}
+
 		/// <summary>
 		/// Zeroes the whole 132-byte request: a 7-byte header, 124 bytes of data and 1 CRC byte.
 		/// </summary>

@@ -14,6 +14,44 @@ namespace NetConfig
             _IFCE_ETH,
         }
 
+        // The interface numbers of _IFCE, as constants for switch labels and _CUR_IFCE/_NEW_IFCE.
+        public struct E_IFCES
+        {
+            public const int WAP_IFCE = (int)_IFCE._IFCE_WAP;
+            public const int WST_IFCE = (int)_IFCE._IFCE_WST;
+            public const int BTM_IFCE = (int)_IFCE._IFCE_BTM;
+            public const int ETH_IFCE = (int)_IFCE._IFCE_ETH;
+            // No radio sets it.
+            public const int ERR_IFCE = -1;
+        }
+
+        // The interface in use, as frmSetSck names it: _WIFI sets and then switches to station,
+        // _WIFI_TST is already station and only sets, _USB goes over the Bluetooth link.
+        public struct MODE
+        {
+            public const int _WIFI = E_IFCES.WAP_IFCE;
+            public const int _WIFI_TST = E_IFCES.WST_IFCE;
+            public const int _USB = E_IFCES.BTM_IFCE;
+            public const int _ETH = E_IFCES.ETH_IFCE;
+        }
+
+        // Device codes: byte 7 of a change request, byte 8 of its reply, and _DEVICE of a scan reply.
+        public enum E_DVCS
+        {
+            WLAN_DVC = 0,
+        }
+
+        public enum E_DIFCES
+        {
+            BTC_IFCE = 1,
+            BTD_IFCE = 2,
+        }
+
+        public struct WST_MODE
+        {
+            public const ushort _ST = 3;
+        }
+
         public static int _CUR_IFCE;
         public static int _NEW_IFCE;
 

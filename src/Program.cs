@@ -27,7 +27,11 @@ namespace NetConfig
 			GLOBAL._WIRELESS = new CWireless();
 			GLOBAL._ETHERNET = new CEthernet();
 
-			// The main form is created before the others but shown only by Application.Run below.
+			// The message boxes come first: the main form's constructor uses them when the firewall
+			// check fails. The main form is shown only by Application.Run below.
+			GLOBAL_FORM.FRM_MSG_BOX = new frmMsgBox();
+			GLOBAL_FORM.FRM_MSG_BOX_BTN = new frmMsgBoxBtn();
+
 			GLOBAL_FORM.FRM_MAIN = new frmMain();
 
 			GLOBAL_FORM.FRM_SCN_BTM = new frmScnBtm();
@@ -37,9 +41,6 @@ namespace NetConfig
 
 			GLOBAL_FORM.FRM_SET_SCK = new frmSetSck();
 			GLOBAL_FORM.FRM_SET_ETH = new frmSetEth();
-
-			GLOBAL_FORM.FRM_MSG_BOX = new frmMsgBox();
-			GLOBAL_FORM.FRM_MSG_BOX_BTN = new frmMsgBoxBtn();
 
 			// The secondary windows are created once and kept hidden. They are shown and hidden
 			// later rather than being recreated.

@@ -41,6 +41,8 @@ namespace NetConfig
         private CEthernet._RSP_SET_ETH_PKT_T _RSP_SET_ETH_PKT;
 
         private static bool _WAP_MODE = false;
+        // The printer's address on its own access point; the setting NETCFG_WAP_IP points it elsewhere.
+        private static string _WAP_IP = Environment.GetEnvironmentVariable("NETCFG_WAP_IP") ?? "192.168.192.1";
         private static _COMM _OBJECT = new _COMM();
         private static UInt16 _REQ_CHG_TYPE = 5;
         private static Boolean _RECV_PACKET = false;
@@ -77,7 +79,7 @@ namespace NetConfig
             {
                 if (ip.AddressFamily == AddressFamily.InterNetwork )            
                 {
-                    if(ip.ToString().Contains("192.168.192"))
+                    if(ip.ToString().StartsWith(_WAP_IP.Substring(0, _WAP_IP.LastIndexOf('.') + 1)))
                     {
                         result = ip.ToString();
                     }                    
@@ -129,6 +131,36 @@ namespace NetConfig
         public string DecodeAsciiZ(IntPtr iPtr)
         {
             return Marshal.PtrToStringAnsi(iPtr);
+        }
+
+        unsafe private void AddStaDevice(ref _COMM obj, ref IPEndPoint ipEp, ref byte[] bData)
+        {
+            fixed (byte* __RSP_SET_WIS_PKT = _RSP_SET_WIS_PKT._BUFFER)
+            {
+                Marshal.Copy(bData, 0, (IntPtr)__RSP_SET_WIS_PKT, COMM_PKT._PKT_LENGTH._RSP_SCN_WIS_SIZE);
+            }
+            CWireless._STA_ENTRY_T sta_entry = CWireless.GetStaEntry(ref _RSP_SET_WIS_PKT);
+            sta_entry._END_POINT = ipEp;
+            obj._STA_LIST.Add(sta_entry);
+        }
+
+        unsafe private void AddEthDevice(ref _COMM obj, ref IPEndPoint ipEp, ref byte[] bData)
+        {
+            CEthernet._ETH_ENTRY_T eth_entry = new CEthernet._ETH_ENTRY_T();
+            fixed (byte* __RSP_SET_ETH_PKT = _RSP_SET_ETH_PKT._BUFFER)
+            {
+                Marshal.Copy(bData, 0, (IntPtr)__RSP_SET_ETH_PKT, COMM_PKT._PKT_LENGTH._RSP_SCN_ETH_SIZE);
+                CEthernet._ETH_STRUCT_T* eth = &((CEthernet._RSP_SET_ETH_T*)__RSP_SET_ETH_PKT)->_DATA._T;
+                eth_entry._END_POINT = ipEp;
+                eth_entry._DHCP = eth->_DHCP != 0;
+                eth_entry._IP = COMM_PKT.DecodeIp(eth->_IP);
+                eth_entry._GW = COMM_PKT.DecodeIp(eth->_GW);
+                eth_entry._NM = COMM_PKT.DecodeIp(eth->_NM);
+                eth_entry._PORT = COMM_PKT.ReverseBytes(eth->_PORT).ToString();
+                eth_entry._IN_ACTIVE = COMM_PKT.ReverseBytes(eth->_INACTIVE).ToString();
+                eth_entry._MAC = COMM_PKT.DecodeMac(eth->_MAC);
+            }
+            obj._ETH_LIST.Add(eth_entry);
         }
 
         private Boolean RspScnWisDevice(ref _COMM obj, ref IPEndPoint ipEp, ref byte[] bData)
@@ -492,6 +524,32 @@ namespace NetConfig
             SendTo(ref COMM_PKT._REQ_CHG_PKT, ref _OBJECT._SEND_END_POINT);
         }
 
+        unsafe public void ReqStaSetSend()
+        {
+            byte[] bData;
+            _RECV_PACKET = false;
+            _RSP_STA_SET_COMPLETE = false;
+
+            fixed (byte* __REQ_SET_STA_PKT = GLOBAL._WIRELESS._REQ_SET_STA_PKT._BUFFER)
+            {
+                bData = COMM_PKT.MakeSetRequest(COMM_PKT._REQ_STA_PKT, __REQ_SET_STA_PKT, COMM_PKT._PKT_LENGTH._STA_SIZE);
+            }
+            SendTo(ref bData, ref _OBJECT._SEND_END_POINT);
+        }
+
+        unsafe public void ReqEthSetSend()
+        {
+            byte[] bData;
+            _RECV_PACKET = false;
+            _RSP_ETH_SET_COMPLETE = false;
+
+            fixed (byte* __REQ_SET_ETH_PKT = GLOBAL._ETHERNET._REQ_SET_ETH_PKT._BUFFER)
+            {
+                bData = COMM_PKT.MakeSetRequest(COMM_PKT._REQ_ETH_PKT, __REQ_SET_ETH_PKT, COMM_PKT._PKT_LENGTH._ETH_SIZE);
+            }
+            SendTo(ref bData, ref _OBJECT._SEND_END_POINT);
+        }
+
         public Boolean SendTo(ref byte[] aData, ref IPEndPoint ipEp)
         {
             
@@ -509,7 +567,7 @@ namespace NetConfig
 
         public Boolean SendScanRequestAp()
         {
-            IPEndPoint ipEp = new IPEndPoint(IPAddress.Parse("192.168.192.1"), 32320);
+            IPEndPoint ipEp = new IPEndPoint(IPAddress.Parse(_WAP_IP), 32320);
 
             _OBJECT._STA_LIST.Clear();
             _OBJECT._ETH_LIST.Clear();

@@ -80,6 +80,19 @@ namespace NetConfig
         }
 
         /// <summary>
+        /// Keeps the scan reply and takes the chosen printer and its current device from it.
+        /// </summary>
+        unsafe private void AddStaDevice(ref byte[] bData)
+        {
+            fixed (byte* bBuf = _RSP_SET_WIS_PKT._BUFFER)
+            {
+                Marshal.Copy(bData, 0, (IntPtr)bBuf, COMM_PKT._PKT_LENGTH._RSP_SCN_WIS_SIZE);
+            }
+            _RSP_CUR_DEVICE = _RSP_SET_WIS_PKT._T._DATA._T._DEVICE;
+            GLOBAL._WIRELESS._SEL_STA_ENTRY = CWireless.GetStaEntry(ref _RSP_SET_WIS_PKT);
+        }
+
+        /// <summary>
         /// A scan reply is 301 bytes: an 8-byte header, a body, and a checksum in byte 300 computed
         /// over bytes 0..299.
         /// </summary>
@@ -709,6 +722,28 @@ namespace NetConfig
                     // A write timeout is ignored. The caller only learns of it through
                     // GetChgComplete returning false.
                     _SERIAL_PORT.Write(COMM_PKT._REQ_CHG_PKT, 0, COMM_PKT._REQ_CHG_PKT.Length);
+                }
+                catch (TimeoutException) {
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sends the station settings staged in GLOBAL._WIRELESS, the same 132-byte request as over
+        /// UDP.
+        /// </summary>
+        unsafe public void ReqSetSend()
+        {
+            byte[] bData;
+            _RSP_STA_COMPLETE = false;
+            fixed (byte* bBuf = GLOBAL._WIRELESS._REQ_SET_STA_PKT._BUFFER)
+            {
+                bData = COMM_PKT.MakeSetRequest(COMM_PKT._REQ_STA_PKT, bBuf, COMM_PKT._PKT_LENGTH._STA_SIZE);
+            }
+            if (_SERIAL_PORT.IsOpen) {
+                SerialPort_ClearBuffer();
+                try {
+                    _SERIAL_PORT.Write(bData, 0, bData.Length);
                 }
                 catch (TimeoutException) {
                 }

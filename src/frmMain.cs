@@ -20,7 +20,7 @@ namespace NetConfig
                 bool _OUT = false;
                 NetFwTypeLib.INetFwPolicy2 aFirewall;
 
-                aFirewall = (NetFwTypeLib.INetFwPolicy2)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwPolicy2"));
+                aFirewall = (NetFwTypeLib.INetFwPolicy2)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FwPolicy2");
                 NetFwTypeLib.NET_FW_PROFILE_TYPE2_ profileTypes = (NetFwTypeLib.NET_FW_PROFILE_TYPE2_)aFirewall.CurrentProfileTypes;
                 List<NetFwTypeLib.INetFwRule> anotherRuleInList = new List<NetFwTypeLib.INetFwRule>();
 
@@ -35,7 +35,7 @@ namespace NetConfig
                 }
                 if (!_IN)
                 {
-                    NetFwTypeLib.INetFwRule aRule = (NetFwTypeLib.INetFwRule)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FWRule"));
+                    NetFwTypeLib.INetFwRule aRule = (NetFwTypeLib.INetFwRule)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FWRule");
                     aRule.Name = "NETCFG_IN";
                     aRule.Protocol = (int)NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_UDP;
                     // The inbound and outbound rules list the same port range, so keep the two in
@@ -48,7 +48,7 @@ namespace NetConfig
                 }
                 if (!_OUT)
                 {
-                    NetFwTypeLib.INetFwRule aRule = (NetFwTypeLib.INetFwRule)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FWRule"));
+                    NetFwTypeLib.INetFwRule aRule = (NetFwTypeLib.INetFwRule)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FWRule");
                     aRule.Name = "NETCFG_OUT";
                     aRule.Protocol = (int)NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_UDP;
                     aRule.LocalPorts = "32320-32321";

@@ -1,5 +1,3 @@
-using NetConfig.com;
-using NetConfig.dat;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
