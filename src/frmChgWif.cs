@@ -278,7 +278,7 @@ namespace NetConfig
                 case GLOBAL.E_IFCES.WAP_IFCE: { break; }
                 case GLOBAL.E_IFCES.WST_IFCE: { break; }
             }
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
 
         private void frmChgWif_Paint(object sender, PaintEventArgs e)

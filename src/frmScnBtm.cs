@@ -306,7 +306,7 @@ namespace NetConfig
 		private void _FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Closing this form ends the whole application.
-			Application.Exit( );
+			if ( e.CloseReason != CloseReason.ApplicationExitCall ) Application.Exit( );
 		}
 
 		private void Manual_CheckStateChanged(object sender, EventArgs e)

@@ -141,7 +141,7 @@ namespace NetConfig
         /// </summary>
         private void _FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
 
         private void btnFrmExit_Click(object sender, EventArgs e)

@@ -235,7 +235,7 @@ namespace NetConfig
 
         private void _FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
         private void frmScnWap_Paint(object sender, PaintEventArgs e)
         {

@@ -142,7 +142,7 @@ namespace NetConfig
 
         private void _FromClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
 
         private void Manual_Enable()

@@ -189,7 +189,7 @@ namespace NetConfig
         /// </summary>
         private void _FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
         private void chkStatic_CheckedChanged(object sender, EventArgs e)
         {

@@ -17,12 +17,18 @@ namespace NetConfig.Tests
     /// </summary>
     public class App
     {
-        private readonly Thread _UI;
+        private Thread _UI;
 
         public App()
         {
+            Start();
+        }
+
+        /// <summary>Starts the program, as its users do, and waits for its main window.</summary>
+        public void Start()
+        {
             _UI = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
-            // It ends with the test run; Application.Exit on Mono would take the test host down.
+            // It ends with the test run.
             _UI.IsBackground = true;
             _UI.SetApartmentState(ApartmentState.STA);
             _UI.Start();
@@ -31,6 +37,12 @@ namespace NetConfig.Tests
                 Thread.Sleep(100);
             }
             Assert.True(GLOBAL_FORM.FRM_MAIN.Visible, "the main window did not open");
+        }
+
+        /// <summary>Whether Program.Main has returned within the time given.</summary>
+        public bool Ended(int iMilliseconds)
+        {
+            return _UI.Join(iMilliseconds);
         }
 
         /// <summary>

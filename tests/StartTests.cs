@@ -53,5 +53,17 @@ namespace NetConfig.Tests
             Assert.True(GLOBAL_FORM.FRM_MAIN.Visible);
             Assert.False(GLOBAL_FORM.FRM_SCN_SCK.Visible);
         }
+
+        [Fact]
+        public void ClosingASecondScreen_EndsTheProgram()
+        {
+            Open("rdoBtm");
+            _APP.Run(() => GLOBAL_FORM.FRM_SCN_BTM.Close());
+            Assert.True(_APP.Ended(10000), "the program did not end");
+
+            // The next tests run on a new start; its socket needs the port the last one held.
+            GLOBAL._UDP.Deinit();
+            _APP.Start();
+        }
     }
 }
