@@ -35,9 +35,9 @@ namespace NetConfig
 
 
         /// <summary>
-        /// Returns false only for a null access point. Any other call returns true, even when
-        /// Connect threw and its message was shown. The loop repeats until a Connect call with true
-        /// as its second argument reports success, with a call using false between attempts.
+        /// Returns false for a null access point, when Connect threw (its message is shown), and
+        /// when neither a Connect call with true as its second argument nor one with false
+        /// succeeds.
         /// </summary>
         public static bool ConnectToWifi(SimpleWifi.AccessPoint ap, string password)
         {
@@ -48,18 +48,14 @@ namespace NetConfig
 
                 try
                 {
-                    while (true)
-                    {
-                        if (ap.Connect(authRequest, true))
-                            break;
-                        else
-                            ap.Connect(authRequest, false);
-                    }
+                    if (!ap.Connect(authRequest, true) && !ap.Connect(authRequest, false))
+                        return false;
                 }
                 catch (Exception e)
                 {
                     GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit(e.Message, "");
                     GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
+                    return false;
                 }
 
                 return true;
@@ -84,6 +80,7 @@ namespace NetConfig
             {
                 GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit("Wi-Fi interface is not detected.", "");
                 GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
+                btnPrev.Enabled = true;
                 return;
             }
 
@@ -210,6 +207,7 @@ namespace NetConfig
                     }
                     catch (Exception eee)
                     {
+                        GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
                         GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit(eee.Message, "");
                         GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
                     }
@@ -251,6 +249,7 @@ namespace NetConfig
             // 380 px width.
             graphicsObj.FillRectangle(b_blue, 0, 0, 352, 28);
             graphicsObj.DrawString("Search for A8 printer via Wi-Fi AP", drawFont, b_white, 8, 5);
+            graphicsObj.Dispose(); b_blue.Dispose(); b_white.Dispose(); drawFont.Dispose();
         }
         private void btnFrmExit_Click(object sender, EventArgs e)
         {
