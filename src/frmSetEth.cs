@@ -55,21 +55,26 @@ namespace NetConfig
             GLOBAL_FORM.FRM_MSG_BOX.frmInit("Settings", "Wait....");
 
             // The request is cleared first, then every field is set before it is sent. The IP
-            // fields are sent even when DHCP is checked.
+            // fields are sent even when DHCP is checked. A port or time that is no number is not
+            // sent, and the setting is not complete.
+            ushort iPort, iActive;
             GLOBAL._ETHERNET.ReqSetClear();
             GLOBAL._ETHERNET.SetDHCP(chkDhcp.Checked);
             GLOBAL._ETHERNET.SetIp(ipaIp.Text);
             GLOBAL._ETHERNET.SetGw(ipaGw.Text);
             GLOBAL._ETHERNET.SetNm(ipaNm.Text);
-            GLOBAL._ETHERNET.Port(Convert.ToUInt16(txtPort.Text));
-            GLOBAL._ETHERNET.InActive(Convert.ToUInt16(txtActive.Text));
-            GLOBAL._ETHERNET.SetMAC(txtMAC.Text);
-
-            GLOBAL._UDP.ReqEthSetSend();
-
-            if (GLOBAL._UDP.GetEthSetComplete())
+            if (UInt16.TryParse(txtPort.Text, out iPort) && UInt16.TryParse(txtActive.Text, out iActive))
             {
-                bSetCompleteOK = true;
+                GLOBAL._ETHERNET.Port(iPort);
+                GLOBAL._ETHERNET.InActive(iActive);
+                GLOBAL._ETHERNET.SetMAC(txtMAC.Text);
+
+                GLOBAL._UDP.ReqEthSetSend();
+
+                if (GLOBAL._UDP.GetEthSetComplete())
+                {
+                    bSetCompleteOK = true;
+                }
             }
 
 
@@ -88,11 +93,7 @@ namespace NetConfig
             {
                 GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
                 GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit("Setting is not complete!", "");
-
-                if (GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog() == DialogResult.OK)
-                {
-                    return;
-                }
+                GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
             }
 
             btnNext.Enabled = true;
@@ -117,8 +118,10 @@ namespace NetConfig
             }
 
             // Setting Text here raises TextChanged again. The reset value "9100" passes both
-            // checks, so the second pass changes nothing.
-            if (Convert.ToUInt16(txtPort.Text) > 32767)
+            // checks, so the second pass changes nothing. TryParse leaves an empty field, or one
+            // with '.' or ',', unchanged.
+            int port;
+            if (Int32.TryParse(txtPort.Text, out port) && port > 32767)
             {
                 txtPort.Text = "9100";
             }
@@ -193,6 +196,7 @@ namespace NetConfig
             g.FillRectangle(brush, 0, 0, 242, 28);
 
             g.DrawString("A8 Printer Ethernet Settings", fontText, brushText, 8, 5);
+            g.Dispose(); brush.Dispose(); brushText.Dispose(); fontText.Dispose(); brushHead.Dispose(); fontHead.Dispose();
         }
 
         private void btnFrmExit_Click(object sender, EventArgs e)

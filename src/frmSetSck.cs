@@ -83,8 +83,7 @@ namespace NetConfig
 
             // Clears any pending request data before new values are staged.
             GLOBAL._WIRELESS.ReqSetClear();
-            // For Ethernet the wait box is closed and the main form shown before any field is
-            // read.
+            // For Ethernet the wait box is closed and the main form shown; nothing is sent.
             if (GLOBAL._CUR_IFCE == GLOBAL.MODE._ETH)
             {
                 GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
@@ -93,6 +92,9 @@ namespace NetConfig
 
                 GLOBAL_FORM.FRM_MAIN.FormInit();
                 GLOBAL_FORM.FRM_MAIN.Show();
+                btnNext.Enabled = true;
+                btnPrev.Enabled = true;
+                return;
             }
             else if ((txtSsid.Text.Length > 2) && (txtPass.Text.Length > 7))
             {   // PRE CHECK
@@ -111,6 +113,8 @@ namespace NetConfig
                 GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
                 GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit("SSID / PASS length is short.", "");
                 GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
+                btnNext.Enabled = true;
+                btnPrev.Enabled = true;
                 return;
             }
 
@@ -164,13 +168,9 @@ namespace NetConfig
             {
                 GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
                 GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit("Setting is not complete!", "");
-                if (GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog() == DialogResult.OK)
-                {
-                    return;
-                }
+                GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
             }
 
-            // Buttons come back only if the failure dialog closes with something other than OK.
             btnNext.Enabled = true;
             btnPrev.Enabled = true;
         }
@@ -215,6 +215,7 @@ namespace NetConfig
             // button fills the 270-pixel width.
             draw.FillRectangle(border, 0, 0, 242, 28); // FULL
             draw.DrawString("A8 Printer Wi-Fi Station Settings", font1, round, 8, 5);
+            draw.Dispose(); border.Dispose(); round.Dispose(); font1.Dispose();
         }
     }
 }

@@ -24,9 +24,13 @@ namespace NetConfig.Tests
             Start();
         }
 
-        /// <summary>Starts the program, as its users do, and waits for its main window.</summary>
-        public void Start()
+        /// <summary>
+        /// Starts the program, as its users do, and waits for its main window. A message box the
+        /// start opens is closed and its lines are returned.
+        /// </summary>
+        public string Start()
         {
+            string sMessage = null;
             _UI = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             // It ends with the test run.
             _UI.IsBackground = true;
@@ -34,9 +38,39 @@ namespace NetConfig.Tests
             _UI.Start();
             for (int i = 0; i < 300 && !(GLOBAL_FORM.FRM_MAIN != null && GLOBAL_FORM.FRM_MAIN.IsHandleCreated && GLOBAL_FORM.FRM_MAIN.Visible); i++)
             {
+                sMessage = CloseBox(false) ?? sMessage;
                 Thread.Sleep(100);
             }
             Assert.True(GLOBAL_FORM.FRM_MAIN.Visible, "the main window did not open");
+            return sMessage;
+        }
+
+        /// <summary>
+        /// Closes an open message box, with OK when bOk is set and else with its close button
+        /// (Cancel, so no "OK" exits the program), and returns its lines; null when none is open.
+        /// </summary>
+        private static string CloseBox(bool bOk)
+        {
+            string sMessage = null;
+            frmMsgBoxBtn box = GLOBAL_FORM.FRM_MSG_BOX_BTN;
+            if (box != null && box.IsHandleCreated && box.Visible && box.Modal)
+            {
+                box.Invoke(new Action(() =>
+                {
+                    sMessage = (Find<TextBox>(box, "txtLine1").Text + " " + Find<TextBox>(box, "txtLine2").Text).Trim();
+                    if (bOk)
+                    {
+                        Find<Button>(box, "btnExit").PerformClick();
+                    }
+                    else
+                    {
+                        // Mono keeps the result of an earlier OK.
+                        box.DialogResult = DialogResult.Cancel;
+                        box.Close();
+                    }
+                }));
+            }
+            return sMessage;
         }
 
         /// <summary>Whether Program.Main has returned within the time given.</summary>
@@ -46,24 +80,16 @@ namespace NetConfig.Tests
         }
 
         /// <summary>
-        /// Runs the action on the UI thread. A message box it opens is closed with its close
-        /// button (Cancel, so no "OK" exits the program) and its lines are returned.
+        /// Runs the action on the UI thread. A message box it opens is closed as CloseBox does and
+        /// the lines of the last one are returned.
         /// </summary>
-        public string Run(Action action)
+        public string Run(Action action, bool bOk = false)
         {
             string sMessage = null;
             IAsyncResult result = GLOBAL_FORM.FRM_MAIN.BeginInvoke(action);
             while (!result.AsyncWaitHandle.WaitOne(50))
             {
-                frmMsgBoxBtn box = GLOBAL_FORM.FRM_MSG_BOX_BTN;
-                if (box.Visible && box.Modal)
-                {
-                    GLOBAL_FORM.FRM_MAIN.Invoke(new Action(() =>
-                    {
-                        sMessage = (Find<TextBox>(box, "txtLine1").Text + " " + Find<TextBox>(box, "txtLine2").Text).Trim();
-                        box.Close();
-                    }));
-                }
+                sMessage = CloseBox(bOk) ?? sMessage;
             }
             GLOBAL_FORM.FRM_MAIN.EndInvoke(result);
             return sMessage;
@@ -75,9 +101,9 @@ namespace NetConfig.Tests
         }
 
         /// <summary>Clicks a button of the form, as the user does.</summary>
-        public string Click(Form form, string sButton)
+        public string Click(Form form, string sButton, bool bOk = false)
         {
-            return Run(() => Find<Button>(form, sButton).PerformClick());
+            return Run(() => Find<Button>(form, sButton).PerformClick(), bOk);
         }
 
         /// <summary>Selects a row of a list, as a click on it does.</summary>

@@ -124,7 +124,17 @@ namespace NetConfig.Tests
 
             _APP.Run(() => App.Find<TextBox>(set, "txtSsid").Text = "AB");
             Assert.Equal("SSID / PASS length is short.", _APP.Click(set, "btnNext"));
+            Assert.True(App.Find<Button>(set, "btnNext").Enabled);
             Assert.Equal("NEW_OFFICE", Rescan("10.88.0.1")._SSID);
+
+            // No printer has this MAC: after OK on the failure the user can try again.
+            _APP.Run(() =>
+            {
+                App.Find<TextBox>(set, "txtSsid").Text = "NEW_OFFICE";
+                App.Find<TextBox>(set, "txtMAC").Text = "00-1A-2B-3C-4D-99";
+            });
+            Assert.Equal("Setting is not complete!", _APP.Click(set, "btnNext", true));
+            Assert.True(App.Find<Button>(set, "btnNext").Enabled && App.Find<Button>(set, "btnPrev").Enabled);
         }
 
         [Fact]
@@ -148,6 +158,11 @@ namespace NetConfig.Tests
             _APP.Run(() => GLOBAL._UDP.SendScanRequest());
             CEthernet._ETH_ENTRY_T eth = GLOBAL._UDP.GetEthScanList().Single(e => e._MAC == "00-1A-2B-3C-4D-04");
             Assert.Equal(new object[] { false, "10.88.0.44", "9101", "30" }, new object[] { eth._DHCP, eth._IP, eth._PORT, eth._IN_ACTIVE });
+
+            // An empty time is no setting; after OK the user can try again.
+            _APP.Run(() => App.Find<TextBox>(set, "txtActive").Text = "");
+            Assert.Equal("Setting is not complete!", _APP.Click(set, "btnNext", true));
+            Assert.True(App.Find<Button>(set, "btnNext").Enabled && App.Find<Button>(set, "btnPrev").Enabled);
             _APP.Click(set, "btnPrev");
         }
 
@@ -173,6 +188,12 @@ namespace NetConfig.Tests
                 }
                 port.Text = "32767";
                 Assert.Equal("32767", port.Text);
+                // Kept while being typed, as the time is.
+                foreach (string s in new[] { "", "." })
+                {
+                    port.Text = s;
+                    Assert.Equal(s, port.Text);
+                }
             });
         }
 
