@@ -349,7 +349,19 @@ namespace NetConfig
             {
                 return;
             }
-            byte[] bData = client.EndReceive(ar, ref ipEp);
+            byte[] bData = null;
+            try
+            {
+                bData = client.EndReceive(ar, ref ipEp);
+            }
+            catch (SocketException)
+            {
+                // The reply is lost; receiving goes on below.
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
 
             if ((bData != null) && (bData.Length > 3)
                 && (bData[0] == COMM_PKT._RSP_SCN_WIS_PKT[0]) && (bData[1] == COMM_PKT._RSP_SCN_WIS_PKT[1])
@@ -417,7 +429,8 @@ namespace NetConfig
             }
             catch (Exception e)
             {
-
+                GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit(e.Message, "");
+                GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
             }
         }
 
@@ -555,7 +568,10 @@ namespace NetConfig
             
             try
             {
-                SendBroadcast(ref aData, ref _OBJECT._BROD_END_POINT);
+                if (!SendBroadcast(ref aData, ref _OBJECT._BROD_END_POINT))
+                {
+                    return false;
+                }
             }
             catch (Exception e)
             {                
@@ -569,6 +585,7 @@ namespace NetConfig
         {
             IPEndPoint ipEp = new IPEndPoint(IPAddress.Parse(_WAP_IP), 32320);
 
+            _RSP_SCN_COMPLETE = false;
             _OBJECT._STA_LIST.Clear();
             _OBJECT._ETH_LIST.Clear();
             Byte chkSum = GLOBAL._CHECKSUM._Proc(ref COMM_PKT._REQ_SCN_PKT, 7);

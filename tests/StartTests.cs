@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using Microsoft.VisualBasic;
 using Xunit;
 
@@ -61,9 +63,16 @@ namespace NetConfig.Tests
             _APP.Run(() => GLOBAL_FORM.FRM_SCN_BTM.Close());
             Assert.True(_APP.Ended(10000), "the program did not end");
 
-            // The next tests run on a new start; its socket needs the port the last one held.
+            // Another program holds the receive port: a new start says so.
             GLOBAL._UDP.Deinit();
-            _APP.Start();
+            using (Socket other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                other.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                other.Bind(new IPEndPoint(IPAddress.Any, 32321));
+                Assert.NotNull(_APP.Start());
+            }
+            // The next tests need the port for this start.
+            _APP.Run(() => GLOBAL._UDP.Init());
         }
     }
 }
