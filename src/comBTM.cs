@@ -276,6 +276,7 @@ namespace NetConfig
             Array.Clear(_RECV_DATA, 0, _RECV_DATA.Length);
             _RECV_DATA_SIZE = 0;
             _RECV_FIRST = true;
+            _RECV_PACKET = false;
 
         }
 
@@ -294,6 +295,7 @@ namespace NetConfig
                 _RSP_SET_WIS_PKT = GLOBAL._WIRELESS._RSP_SET_WIS_PKT;
                 _RSP_SET_STA_PKT = GLOBAL._WIRELESS._RSP_SET_STA_PKT;
 
+                SerialClose();
                 _SERIAL_PORT = new SerialPort(_COM_PORT, 115200);
                 _SERIAL_PORT.Parity = Parity.None;
                 _SERIAL_PORT.StopBits = StopBits.One;
@@ -301,7 +303,7 @@ namespace NetConfig
                 _SERIAL_PORT.Handshake = Handshake.None;
                 _SERIAL_PORT.ReadTimeout = 5000;
                 _SERIAL_PORT.WriteTimeout = 5000;
-                // Each call adds another DataReceived handler to a newly created port object.
+                // Each call closes the last port and adds a DataReceived handler to a new one.
                 _SERIAL_PORT.DataReceived += new SerialDataReceivedEventHandler(SerialPort_DataReceived);
                 _SERIAL_PORT.DtrEnable = true;
                 _SERIAL_PORT.RtsEnable = true;
@@ -334,6 +336,7 @@ namespace NetConfig
 		{
 			if (!String.IsNullOrEmpty(sPort) && iStopBits >= 0 && iStopBits < 3 && iParity >= 0 && iParity < 3)
 			{
+				SerialClose();
 				_SERIAL_PORT = new SerialPort(sPort, 9600);
 				_SERIAL_PORT.Handshake = Handshake.None;
 				_SERIAL_PORT.ReadTimeout = 5000;
@@ -526,8 +529,8 @@ namespace NetConfig
         {
             Regex RegExpr = new Regex(@"(COM\d+)");
 
-            ManagementObjectSearcher moSearch = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity");
-            ManagementObjectCollection moCollection = moSearch.Get();
+            using (ManagementObjectSearcher moSearch = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity"))
+            using (ManagementObjectCollection moCollection = moSearch.Get())
             foreach (ManagementObject mo in moCollection) {
                 string ClassName = (mo["Name"] as string);
                 string sGuid = (mo["ClassGuid"] as string);

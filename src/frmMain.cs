@@ -181,6 +181,7 @@ namespace NetConfig
             formGraphics.DrawString("A8 Network Configuration Tool V1.0.1", THE_SERIF_BFONT, THE_WHITE_BRUSH, 8f, 5f);
 
             formGraphics.DrawString("Select current inteface", TITLE_FONT, THE_BLACK_BRUSH, 20f, 46f);
+            formGraphics.Dispose(); THE_BLUE_BRUSH.Dispose(); THE_WHITE_BRUSH.Dispose(); THE_SERIF_BFONT.Dispose(); THE_BLACK_BRUSH.Dispose(); TITLE_FONT.Dispose();
         }
 
         private void btnFrmExit_Click(object sender, EventArgs e)

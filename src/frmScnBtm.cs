@@ -343,6 +343,7 @@ namespace NetConfig
 			gfx.DrawString( "Search for A8 printer via bluetooth", mFont, tBrush, 8, 5 );
 			/* end text */
 			gfx.DrawString( "Manual Settings", endFont, mBrush, 228, 78 );
+			gfx.Dispose( ); bkBrush.Dispose( ); tBrush.Dispose( ); mFont.Dispose( ); mBrush.Dispose( ); endFont.Dispose( );
 		}
 
 		private void chkManual_CheckedChanged(object sender, EventArgs e)

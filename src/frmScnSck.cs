@@ -163,6 +163,7 @@ namespace NetConfig
             // span the 380 px client width.
             graphicsObj.FillRectangle(b_blue, 0, 0, 352, 28);
             graphicsObj.DrawString("Search for A8 printer via ethernet and Wi-Fi", drawFont, b_white, 8, 5);
+            graphicsObj.Dispose(); b_blue.Dispose(); b_white.Dispose(); drawFont.Dispose();
         }
     }
 }
