@@ -25,16 +25,6 @@ namespace NetConfig
             public const int ERR_IFCE = -1;
         }
 
-        // The interface in use, as frmSetSck names it: _WIFI sets and then switches to station,
-        // _WIFI_TST is already station and only sets, _USB goes over the Bluetooth link.
-        public struct MODE
-        {
-            public const int _WIFI = E_IFCES.WAP_IFCE;
-            public const int _WIFI_TST = E_IFCES.WST_IFCE;
-            public const int _USB = E_IFCES.BTM_IFCE;
-            public const int _ETH = E_IFCES.ETH_IFCE;
-        }
-
         // Device codes: byte 7 of a change request, byte 8 of its reply, and _DEVICE of a scan reply.
         public enum E_DVCS
         {

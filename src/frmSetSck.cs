@@ -22,9 +22,9 @@ namespace NetConfig
             switch (GLOBAL._CUR_IFCE)
             {
                 // WST
-                case GLOBAL.MODE._USB: RunWstOn(); break;
-                case GLOBAL.MODE._WIFI: RunWstOn(); break;
-                case GLOBAL.MODE._WIFI_TST: RunWstOn(); break;
+                case GLOBAL.E_IFCES.BTM_IFCE: RunWstOn(); break;
+                case GLOBAL.E_IFCES.WAP_IFCE: RunWstOn(); break;
+                case GLOBAL.E_IFCES.WST_IFCE: RunWstOn(); break;
             }
             txtSsid.Text = GLOBAL._WIRELESS._SEL_STA_ENTRY._SSID;
             txtPass.Text = GLOBAL._WIRELESS._SEL_STA_ENTRY._PASS;
@@ -84,7 +84,7 @@ namespace NetConfig
             // Clears any pending request data before new values are staged.
             GLOBAL._WIRELESS.ReqSetClear();
             // For Ethernet the wait box is closed and the main form shown; nothing is sent.
-            if (GLOBAL._CUR_IFCE == GLOBAL.MODE._ETH)
+            if (GLOBAL._CUR_IFCE == GLOBAL.E_IFCES.ETH_IFCE)
             {
                 GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
 
@@ -118,7 +118,7 @@ namespace NetConfig
                 return;
             }
 
-            if (GLOBAL._CUR_IFCE == GLOBAL.MODE._USB)
+            if (GLOBAL._CUR_IFCE == GLOBAL.E_IFCES.BTM_IFCE)
             {
                 GLOBAL._COM_BTM.ReqSetSend();
                 // Success needs both the settings write and the switch to station mode to
@@ -139,7 +139,7 @@ namespace NetConfig
                 GLOBAL._UDP.ReqStaSetSend();
                 if (GLOBAL._UDP.GetStaSetComplete() == true)
                 {
-                    if (GLOBAL._CUR_IFCE == GLOBAL.MODE._WIFI)
+                    if (GLOBAL._CUR_IFCE == GLOBAL.E_IFCES.WAP_IFCE)
                     {
                         GLOBAL._UDP.ReqChgSend(GLOBAL.WST_MODE._ST, txtMAC.Text);
                         if (GLOBAL._UDP.GetChgComplete() == true)
@@ -147,7 +147,7 @@ namespace NetConfig
                             isSetSuccessComplete = true;
                         }
                     }
-                    else  // WIFI_TST
+                    else  // WST_IFCE
                     {
                         isSetSuccessComplete = true;
                     }
