@@ -71,7 +71,7 @@ namespace NetConfig
 		public unsafe void ReqSetClear()
 		{
 			fixed (byte* ptr = this._REQ_SET_ETH_PKT._BUFFER)
-				for (int i = 0; i < 31; i++)
+				for (int i = 0; i < COMM_PKT._PKT_LENGTH._REQ_ETH_SIZE; i++)
 				{
 					ptr[i] = 0;
 				}

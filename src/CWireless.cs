@@ -40,7 +40,7 @@ namespace NetConfig
 			// Bytes past the new SSID's length are left as they were, so call ReqSetClear first or
 			// an older, longer value shows through.
 			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._SSID)
-				Marshal.Copy(bytes, 0, (IntPtr)((void*)ptr), Math.Min(bytes.Length, 32));
+				Marshal.Copy(bytes, 0, (IntPtr)ptr, Math.Min(bytes.Length, 32));
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace NetConfig
 		{
 			byte[] bytes = Encoding.ASCII.GetBytes(sPass);
 			fixed (byte* ptr = this._REQ_SET_STA_PKT._T._DATA._T._PASS)
-				Marshal.Copy(bytes, 0, (IntPtr)((void*)ptr), Math.Min(bytes.Length, 64));
+				Marshal.Copy(bytes, 0, (IntPtr)ptr, Math.Min(bytes.Length, 64));
 		}
 
 		public void SetStatic(bool bStatic)
@@ -133,7 +133,7 @@ namespace NetConfig
 		public unsafe void ReqSetClear()
 		{
 			fixed (byte* ptr = this._REQ_SET_STA_PKT._BUFFER)
-				for (int i = 0; i < 132; i++)
+				for (int i = 0; i < COMM_PKT._PKT_LENGTH._REQ_STA_SIZE; i++)
 				{
 					ptr[i] = 0;
 				}

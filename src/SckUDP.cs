@@ -108,7 +108,7 @@ namespace NetConfig
 
                     try
                     {
-                        IPEndPoint iep1 = new IPEndPoint(IPAddress.Parse(strIpAddr), 32321);
+                        IPEndPoint iep1 = new IPEndPoint(IPAddress.Parse(strIpAddr), _PORT._RECV_PORT);
                         newsock.Bind(iep1);
                         newsock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                         newsock.SendTo(bData, ipEp);
@@ -167,7 +167,7 @@ namespace NetConfig
         {
             if ((bData[4] == COMM_PKT._RSP_SCN_WIS_PKT[4]) && (bData[5] == COMM_PKT._RSP_SCN_WIS_PKT[5])
                 && (bData[6] == COMM_PKT._RSP_SCN_WIS_PKT[6]) && (bData[7] == COMM_PKT._RSP_SCN_WIS_PKT[7])
-                && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[(UInt32)bData.Length - 1])
+                && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[bData.Length - 1])
             {
                 bool bExist = false;
                 if (obj._STA_LIST.Count > 0)
@@ -193,7 +193,7 @@ namespace NetConfig
         {
             if ((bData[4] == COMM_PKT._RSP_SCN_ETH_PKT[4]) && (bData[5] == COMM_PKT._RSP_SCN_ETH_PKT[5])
                 && (bData[6] == COMM_PKT._RSP_SCN_ETH_PKT[6]) && (bData[7] == COMM_PKT._RSP_SCN_ETH_PKT[7])
-                && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[(UInt32)bData.Length - 1])
+                && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[bData.Length - 1])
             {
                 bool bExist = false;
                 if (obj._ETH_LIST.Count > 0)
@@ -220,21 +220,21 @@ namespace NetConfig
         {
             if ((bData[3] == COMM_PKT._RSP_STA_PKT[3]) && (bData[4] == COMM_PKT._RSP_STA_PKT[4])
                     && (bData[5] == COMM_PKT._RSP_STA_PKT[5])
-                    && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[(UInt32)bData.Length - 1])
+                    && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[bData.Length - 1])
             {
-                Boolean bIdentical = false;                
-                byte[] _REQ = new byte[124];
-                byte[] _RSP = new byte[124];
+                Boolean bMismatch = false;                
+                byte[] _REQ = new byte[COMM_PKT._PKT_LENGTH._STA_SIZE];
+                byte[] _RSP = new byte[COMM_PKT._PKT_LENGTH._STA_SIZE];
                 fixed (byte* __RSP_SET_STA_PKT = _RSP_SET_STA_PKT._BUFFER)
                 {
-                    for ( int nCount = 0; nCount < ((UInt32)bData.Length); nCount++)
+                    for ( int nCount = 0; nCount < bData.Length; nCount++)
                     {
                         __RSP_SET_STA_PKT[nCount] = bData[nCount];
                     }
                 }
                 fixed (byte* __REQ_SET_STA_PKT = GLOBAL._WIRELESS._REQ_SET_STA_PKT._T._DATA._BUFFER)
                 {
-                    for (int nCount = 0; nCount < 124; nCount++)
+                    for (int nCount = 0; nCount < COMM_PKT._PKT_LENGTH._STA_SIZE; nCount++)
                     {
                         _REQ[nCount] = __REQ_SET_STA_PKT[nCount];
                     }
@@ -242,21 +242,21 @@ namespace NetConfig
 
                 fixed (byte* __RSP_SET_STA_PKT = _RSP_SET_STA_PKT._T._DATA._BUFFER)
                 {
-                    for (int nCount = 0; nCount < 124; nCount++)
+                    for (int nCount = 0; nCount < COMM_PKT._PKT_LENGTH._STA_SIZE; nCount++)
                     {
                         _RSP[nCount] = __RSP_SET_STA_PKT[nCount];
                     }
                 }
 
-                for (int nCount = 0; nCount < 124; nCount++)
+                for (int nCount = 0; nCount < COMM_PKT._PKT_LENGTH._STA_SIZE; nCount++)
                 {
                     if(_REQ[nCount] != _RSP[nCount])
                     {
-                        bIdentical = true;
+                        bMismatch = true;
                     }
                 }
 
-                if (bIdentical != true)
+                if (bMismatch != true)
                 {
                     _RSP_STA_SET_COMPLETE = true;
                     return true;
@@ -271,14 +271,14 @@ namespace NetConfig
         {
             if ((bData[3] == COMM_PKT._RSP_ETH_PKT[3]) && (bData[4] == COMM_PKT._RSP_ETH_PKT[4])
                     && (bData[5] == COMM_PKT._RSP_ETH_PKT[5])
-                    && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[(UInt32)bData.Length - 1])
+                    && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[bData.Length - 1])
             {
-                Boolean bIdentical = false;
-                byte[] _REQ = new byte[23];
-                byte[] _RSP = new byte[23];
+                Boolean bMismatch = false;
+                byte[] _REQ = new byte[COMM_PKT._PKT_LENGTH._ETH_SIZE];
+                byte[] _RSP = new byte[COMM_PKT._PKT_LENGTH._ETH_SIZE];
                 fixed (byte* __RSP_SET_ETH_PKT = _RSP_SET_ETH_PKT._BUFFER)
                 {
-                    for (int nCount = 0; nCount < ((UInt32)bData.Length); nCount++)
+                    for (int nCount = 0; nCount < bData.Length; nCount++)
                     {
                         __RSP_SET_ETH_PKT[nCount] = bData[nCount];
                     }
@@ -286,7 +286,7 @@ namespace NetConfig
 
                 fixed (byte* __REQ_SET_ETH_PKT = GLOBAL._ETHERNET._REQ_SET_ETH_PKT._T._DATA._BUFFER)
                 {
-                    for (int nCount = 0; nCount < 23; nCount++)
+                    for (int nCount = 0; nCount < COMM_PKT._PKT_LENGTH._ETH_SIZE; nCount++)
                     {
                         _REQ[nCount] = __REQ_SET_ETH_PKT[nCount];
                     }
@@ -294,21 +294,21 @@ namespace NetConfig
 
                 fixed (byte* __RSP_SET_ETH_PKT = _RSP_SET_ETH_PKT._T._DATA._BUFFER)
                 {
-                    for (int nCount = 0; nCount < 23; nCount++)
+                    for (int nCount = 0; nCount < COMM_PKT._PKT_LENGTH._ETH_SIZE; nCount++)
                     {
                         _RSP[nCount] = __RSP_SET_ETH_PKT[nCount];
                     }
                 }
 
-                for (int nCount = 0; nCount < 23; nCount++)
+                for (int nCount = 0; nCount < COMM_PKT._PKT_LENGTH._ETH_SIZE; nCount++)
                 {
                     if (_REQ[nCount] != _RSP[nCount])
                     {
-                        bIdentical = true;
+                        bMismatch = true;
                     }
                 }
 
-                if (bIdentical != true)
+                if (bMismatch != true)
                 {
                     _RSP_ETH_SET_COMPLETE = true;
                     return true;
@@ -323,7 +323,7 @@ namespace NetConfig
             if ((bData[3] == COMM_PKT._RSP_CHG_PKT[3]) && (bData[4] == COMM_PKT._RSP_CHG_PKT[4])
                 && (bData[5] == COMM_PKT._RSP_CHG_PKT[5]) && (bData[6] == COMM_PKT._RSP_CHG_PKT[6])
                 && (bData[7] == COMM_PKT._RSP_CHG_PKT[7])
-                && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[(UInt32)bData.Length - 1]
+                && GLOBAL._CHECKSUM._Proc(ref bData, (UInt32)bData.Length - 1) == bData[bData.Length - 1]
                 && _REQ_CHG_TYPE == bData[8]
                 && COMM_PKT._REQ_CHG_PKT[8] == bData[9] && COMM_PKT._REQ_CHG_PKT[9] == bData[10]
                 && COMM_PKT._REQ_CHG_PKT[10] == bData[11] && COMM_PKT._REQ_CHG_PKT[11] == bData[12]
@@ -371,10 +371,10 @@ namespace NetConfig
                 {
                     switch (bData.Length)
                     {
-                        case 301:
+                        case COMM_PKT._PKT_LENGTH._RSP_SCN_WIS_SIZE:
                             _RECV_PACKET = RspScnWisDevice(ref obj, ref ipEp, ref bData);
                             break;
-                        case 32:
+                        case COMM_PKT._PKT_LENGTH._RSP_SCN_ETH_SIZE:
                             _RECV_PACKET = RspScnEthDevice(ref obj, ref ipEp, ref bData);
                             break;
                         default:
@@ -387,13 +387,13 @@ namespace NetConfig
                 {
                     switch (bData.Length)
                     {
-                        case 133:
+                        case COMM_PKT._PKT_LENGTH._RSP_STA_SIZE:
                             _RECV_PACKET = RspSetSta(ref obj, ref ipEp, ref bData);
                             break;
-                        case 32:
+                        case COMM_PKT._PKT_LENGTH._RSP_ETH_SIZE:
                             _RECV_PACKET = RspSetEth(ref obj, ref ipEp, ref bData);
                             break;
-                        case 16:
+                        case COMM_PKT._PKT_LENGTH._RSP_CHG_SIZE:
                             _RECV_PACKET = RspChgDevice(ref obj, ref ipEp, ref bData);
                             break;
                         default:
@@ -419,8 +419,8 @@ namespace NetConfig
                 _OBJECT._STA_LIST = new List<CWireless._STA_ENTRY_T>();
                 _OBJECT._ETH_LIST = new List<CEthernet._ETH_ENTRY_T>();
                             
-                _OBJECT._BROD_END_POINT = new IPEndPoint(IPAddress.Broadcast, 32320);
-                _OBJECT._RECV_END_POINT = new IPEndPoint(IPAddress.Any, 32321);
+                _OBJECT._BROD_END_POINT = new IPEndPoint(IPAddress.Broadcast, _PORT._BROD_PORT);
+                _OBJECT._RECV_END_POINT = new IPEndPoint(IPAddress.Any, _PORT._RECV_PORT);
                     
                 _OBJECT._RECV_CLIENT = new UdpClient(_OBJECT._RECV_END_POINT);
                     
@@ -447,7 +447,7 @@ namespace NetConfig
                 _OBJECT._RECV_CLIENT.Close();
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }
@@ -573,7 +573,7 @@ namespace NetConfig
                     return false;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {                
                 return false;
             }
@@ -583,7 +583,7 @@ namespace NetConfig
 
         public Boolean SendScanRequestAp()
         {
-            IPEndPoint ipEp = new IPEndPoint(IPAddress.Parse(_WAP_IP), 32320);
+            IPEndPoint ipEp = new IPEndPoint(IPAddress.Parse(_WAP_IP), _PORT._SEND_PORT);
 
             _RSP_SCN_COMPLETE = false;
             _OBJECT._STA_LIST.Clear();

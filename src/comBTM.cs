@@ -131,34 +131,34 @@ namespace NetConfig
                 if (GLOBAL._CHECKSUM._Proc(ref bData, 132) == bData[132])
                 {
                     bool bMismatch = false;
-                    byte[] bSrcData = new byte[124];
-                    byte[] bDstData = new byte[124];
+                    byte[] bSrcData = new byte[COMM_PKT._PKT_LENGTH._STA_SIZE];
+                    byte[] bDstData = new byte[COMM_PKT._PKT_LENGTH._STA_SIZE];
                     fixed (byte* bBuf = _RSP_SET_STA_PKT._BUFFER)
                     {
                         // Copies all 133 bytes, checksum included, into the response structure
                         // before its data field is read.
-                        for (int iIdx = 0; iIdx < 133; iIdx++)
+                        for (int iIdx = 0; iIdx < COMM_PKT._PKT_LENGTH._RSP_STA_SIZE; iIdx++)
                         {
                             bBuf[iIdx] = bData[iIdx];
                         }
                     }
                     fixed (byte* bSrc = GLOBAL._WIRELESS._REQ_SET_STA_PKT._T._DATA._BUFFER)
                     {
-                        for (int iIdx = 0; iIdx < 124; iIdx++)
+                        for (int iIdx = 0; iIdx < COMM_PKT._PKT_LENGTH._STA_SIZE; iIdx++)
                         {
                             bSrcData[iIdx] = bSrc[iIdx];
                         }
                     }
                     fixed (byte* bDst = _RSP_SET_STA_PKT._T._DATA._BUFFER)
                     {
-                        for (int iIdx = 0; iIdx < 124; iIdx++)
+                        for (int iIdx = 0; iIdx < COMM_PKT._PKT_LENGTH._STA_SIZE; iIdx++)
                         {
                             bDstData[iIdx] = bDst[iIdx];
                         }
                     }
                     // A single differing byte anywhere in the 124 marks a mismatch. The loop does
                     // not stop early, so the result is the same either way.
-                    for (int iIdx = 0; iIdx < 124; iIdx++)
+                    for (int iIdx = 0; iIdx < COMM_PKT._PKT_LENGTH._STA_SIZE; iIdx++)
                     {
                         if (bSrcData[iIdx] != bDstData[iIdx])
                         {
@@ -218,7 +218,7 @@ namespace NetConfig
                 // A chunk that is exactly one whole reply (16, 133 or 301 bytes), arriving first
                 // after SerialPort_ClearBuffer, replaces the buffer. _RECV_FIRST stays true in
                 // this case, so a later whole-size chunk also replaces the buffer.
-                if ((iBytes == 301 || iBytes == 16 || iBytes == 133) && _RECV_FIRST) {
+                if ((iBytes == COMM_PKT._PKT_LENGTH._RSP_SCN_WIS_SIZE || iBytes == COMM_PKT._PKT_LENGTH._RSP_CHG_SIZE || iBytes == COMM_PKT._PKT_LENGTH._RSP_STA_SIZE) && _RECV_FIRST) {
                     Array.Copy(bBuffer, 0, _RECV_DATA, 0, iBytes);
                     _RECV_DATA_SIZE = iBytes;
                     _RECV_PACKET = true;
@@ -240,7 +240,7 @@ namespace NetConfig
                 }
                 // 301 is the longest reply, so a larger total can never match a packet. It is
                 // discarded so reassembly can start again.
-                if (_RECV_DATA_SIZE > 301) {
+                if (_RECV_DATA_SIZE > COMM_PKT._PKT_LENGTH._RSP_SCN_WIS_SIZE) {
                     Array.Clear(_RECV_DATA, 0, _RECV_DATA.Length);
                     _RECV_DATA_SIZE = 0;
                 }
@@ -249,15 +249,15 @@ namespace NetConfig
                     // example, 10 + 6 bytes makes 16 and is handled as a device-change reply.
                     // _RECV_PACKET is set even when the header or checksum then fails.
                     switch (_RECV_DATA_SIZE) {
-                        case 16:
+                        case COMM_PKT._PKT_LENGTH._RSP_CHG_SIZE:
                             RspChgDevice(ref _RECV_DATA);
                             _RECV_PACKET = true;
                             break;
-                        case 133:
+                        case COMM_PKT._PKT_LENGTH._RSP_STA_SIZE:
                             RspSetSta(ref _RECV_DATA);
                             _RECV_PACKET = true;
                             break;
-                        case 301:
+                        case COMM_PKT._PKT_LENGTH._RSP_SCN_WIS_SIZE:
                             RspScnDevice(ref _RECV_DATA);
                             _RECV_PACKET = true;
                             break;
@@ -532,7 +532,7 @@ namespace NetConfig
             using (ManagementObjectSearcher moSearch = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity"))
             using (ManagementObjectCollection moCollection = moSearch.Get())
             foreach (ManagementObject mo in moCollection) {
-                string ClassName = (mo["Name"] as string);
+                string sDeviceName = (mo["Name"] as string);
                 string sGuid = (mo["ClassGuid"] as string);
                 string sDeviceID = (mo["DeviceID"] as string);
                 if (sGuid != null && sDeviceID != null &&
@@ -543,7 +543,7 @@ namespace NetConfig
                     if (splitFields.Length >= 5) {
                         string sRequestAddr = splitFields[4].Split(new[] { '_' })[0];
                         if (String.Compare(sRequestAddr, _DEVICE.DeviceAddress.ToString()) == 0) {
-                            Match match = RegExpr.Match(ClassName);
+                            Match match = RegExpr.Match(sDeviceName);
                             string sPort = "";
                             if (match.Success) {
                                 sPort = match.Groups[1].ToString();
@@ -757,8 +757,8 @@ namespace NetConfig
         {
             _RSP_SCN_COMPLETE = false;
             // The checksum covers bytes 0..6 and is stored in byte 7.
-            byte suCheckSum = GLOBAL._CHECKSUM._Proc(ref COMM_PKT._REQ_SCN_PKT, 7);
-            COMM_PKT._REQ_SCN_PKT[7] = suCheckSum;
+            byte bCheckSum = GLOBAL._CHECKSUM._Proc(ref COMM_PKT._REQ_SCN_PKT, 7);
+            COMM_PKT._REQ_SCN_PKT[7] = bCheckSum;
             if (_SERIAL_PORT.IsOpen) {
                 SerialPort_ClearBuffer();
                 try {

@@ -42,10 +42,10 @@ namespace NetConfig
                 case GLOBAL.E_IFCES.WAP_IFCE: rdoWap.Enabled = false; break;
                 case GLOBAL.E_IFCES.BTM_IFCE:
                     {
-                        // A device report of 2 labels the radio "Bluetooth + BLE". In both cases
-                        // the checkbox is hidden, and the Bluetooth-link branch of btnNext_Click
-                        // reads _RSP_CUR_DEVICE instead of the checkbox.
-                        if (GLOBAL._COM_BTM._RSP_CUR_DEVICE == 2)
+                        // A device report of BTD_IFCE labels the radio "Bluetooth + BLE". In both
+                        // cases the checkbox is hidden, and the Bluetooth-link branch of
+                        // btnNext_Click reads _RSP_CUR_DEVICE instead of the checkbox.
+                        if (GLOBAL._COM_BTM._RSP_CUR_DEVICE == (uint)GLOBAL.E_DIFCES.BTD_IFCE)
                         {
                             rdoBtm.Text = "Bluetooth + BLE";
                             chkBTDual.Visible = false;
@@ -184,8 +184,8 @@ namespace NetConfig
                         else
                         {
                             // Over the Bluetooth link the mode follows the device's report
-                            // instead: 2 sends BTD_IFCE, anything else sends BTC_IFCE.
-                            if (GLOBAL._COM_BTM._RSP_CUR_DEVICE == 2)
+                            // instead: BTD_IFCE sends BTD_IFCE, anything else sends BTC_IFCE.
+                            if (GLOBAL._COM_BTM._RSP_CUR_DEVICE == (uint)GLOBAL.E_DIFCES.BTD_IFCE)
                             {
                                 GLOBAL._COM_BTM.ReqChgSend((int)GLOBAL.E_DIFCES.BTD_IFCE, GLOBAL._WIRELESS._SEL_STA_ENTRY._MAC);
                             }
