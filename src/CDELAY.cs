@@ -20,9 +20,7 @@ namespace NetConfig
                 System.Windows.Forms.Application.DoEvents();
             }
 
-            DateTime Time = DateTime.Now;
-
-            return Time;
+            return DateTime.Now;
         }
     }
 }

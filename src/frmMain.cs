@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -21,8 +20,6 @@ namespace NetConfig
                 NetFwTypeLib.INetFwPolicy2 aFirewall;
 
                 aFirewall = (NetFwTypeLib.INetFwPolicy2)Microsoft.VisualBasic.Interaction.CreateObject("HNetCfg.FwPolicy2");
-                NetFwTypeLib.NET_FW_PROFILE_TYPE2_ profileTypes = (NetFwTypeLib.NET_FW_PROFILE_TYPE2_)aFirewall.CurrentProfileTypes;
-                List<NetFwTypeLib.INetFwRule> anotherRuleInList = new List<NetFwTypeLib.INetFwRule>();
 
                 foreach (NetFwTypeLib.INetFwRule aRule in aFirewall.Rules)
                 {

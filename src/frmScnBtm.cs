@@ -135,7 +135,7 @@ namespace NetConfig
 						{
 							foreach ( ListViewItem lvi in lsvBtm.Items )
 							{
-								if ( string.Compare( lvi.SubItems[1].Text.ToString( ), bi.DeviceName ) == 0 )
+								if ( string.Compare( lvi.SubItems[1].Text, bi.DeviceName ) == 0 )
 								{
 									bExist = true;
 								}
@@ -222,7 +222,7 @@ namespace NetConfig
 			if ( lsvBtm.SelectedIndices.Count > 0 )
 			{
 				// The hidden third column is parsed back into the index passed to RunConnect.
-				int nPos = Convert.ToInt32( lsvBtm.Items[ lsvBtm.FocusedItem.Index ].SubItems[ 2 ].Text.ToString( ) );
+				int nPos = Convert.ToInt32( lsvBtm.Items[ lsvBtm.FocusedItem.Index ].SubItems[ 2 ].Text );
 				if ( GLOBAL._COM_BTM.RunConnect( nPos ) )
 				{
 					string strComPort = GLOBAL._COM_BTM.GetBluetoothPort( );
@@ -260,7 +260,7 @@ namespace NetConfig
 			{
 				if ( lsvBtm.SelectedIndices.Count > 0 )
 				{
-					int nPos = Convert.ToInt32( lsvBtm.Items[ lsvBtm.FocusedItem.Index ].SubItems[ 2 ].Text.ToString( ) );
+					int nPos = Convert.ToInt32( lsvBtm.Items[ lsvBtm.FocusedItem.Index ].SubItems[ 2 ].Text );
 					if ( GLOBAL._COM_BTM.RunInitialize( nPos ) == true )
 					{
 						GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit( "Initialize Complete !!", "" );

@@ -33,7 +33,7 @@ namespace NetConfig
             _CLIENT_COUNT = 1;
             lsvSck.Items.Clear();
 
-            if (GLOBAL._CUR_IFCE == 4)
+            if (GLOBAL._CUR_IFCE == GLOBAL.E_IFCES.ETH_IFCE)
             {
                 if (GLOBAL._UDP.GetEthScanCount() > 0)
                 {
@@ -96,12 +96,12 @@ namespace NetConfig
 
             if (lsvSck.SelectedIndices.Count > 0)
             {
-                int sel_idx = Convert.ToInt32(lsvSck.Items[lsvSck.FocusedItem.Index].SubItems[2].Text.ToString());
+                int sel_idx = Convert.ToInt32(lsvSck.Items[lsvSck.FocusedItem.Index].SubItems[2].Text);
 
-                if (GLOBAL._CUR_IFCE == 4)
+                if (GLOBAL._CUR_IFCE == GLOBAL.E_IFCES.ETH_IFCE)
                 {
-                    var _eth_entry = GLOBAL._UDP.GetEthScanList();
-                    GLOBAL._ETHERNET._SEL_ETH_ENTRY = _eth_entry[sel_idx];
+                    var _eth_list = GLOBAL._UDP.GetEthScanList();
+                    GLOBAL._ETHERNET._SEL_ETH_ENTRY = _eth_list[sel_idx];
                     // The send target is set before the next form's frmInit runs.
                     GLOBAL._UDP.SetSendClient(GLOBAL._ETHERNET._SEL_ETH_ENTRY._END_POINT);
 
@@ -111,8 +111,8 @@ namespace NetConfig
                 }
                 else
                 {
-                    var _sta_entry = GLOBAL._UDP.GetStaScanList();
-                    GLOBAL._WIRELESS._SEL_STA_ENTRY = _sta_entry[sel_idx];
+                    var _sta_list = GLOBAL._UDP.GetStaScanList();
+                    GLOBAL._WIRELESS._SEL_STA_ENTRY = _sta_list[sel_idx];
                     GLOBAL._UDP.SetSendClient(GLOBAL._WIRELESS._SEL_STA_ENTRY._END_POINT);
 
                     Hide();

@@ -113,7 +113,7 @@ namespace NetConfig
                 if (ap.Name.Contains("A8_PRINTER_"))
                 {
                     foreach (ListViewItem item in lsvWap.Items)
-                        if (String.Compare(item.SubItems[1].Text.ToString(), ap.Name) == 0)
+                        if (String.Compare(item.SubItems[1].Text, ap.Name) == 0)
                             add_check = true;
 
                     if (!add_check)
@@ -159,7 +159,7 @@ namespace NetConfig
             if (lsvWap.SelectedIndices.Count > 0)
             {
                 // The hidden fourth column holds the _APS position set in formInit.
-                int sel_idx = Convert.ToInt32(lsvWap.Items[lsvWap.FocusedItem.Index].SubItems[3].Text.ToString());
+                int sel_idx = Convert.ToInt32(lsvWap.Items[lsvWap.FocusedItem.Index].SubItems[3].Text);
 
                 if (!_WIFI.NoWifiAvailable)
                 {
@@ -180,10 +180,10 @@ namespace NetConfig
 
                             if (GLOBAL._UDP.SendScanRequestAp() && GLOBAL._UDP.GetStaScanCount() > 0)
                             {
-                                var _sta_entry = GLOBAL._UDP.GetStaScanList();
+                                var _sta_list = GLOBAL._UDP.GetStaScanList();
                                 // Only the first scan entry is used as the target.
-                                GLOBAL._UDP.SetSendClient(_sta_entry[0]._END_POINT);
-                                GLOBAL._WIRELESS._SEL_STA_ENTRY = _sta_entry[0];
+                                GLOBAL._UDP.SetSendClient(_sta_list[0]._END_POINT);
+                                GLOBAL._WIRELESS._SEL_STA_ENTRY = _sta_list[0];
 
                                 GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
 
@@ -205,10 +205,10 @@ namespace NetConfig
                             }
                         }
                     }
-                    catch (Exception eee)
+                    catch (Exception ex)
                     {
                         GLOBAL_FORM.FRM_MSG_BOX.frmDeinit();
-                        GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit(eee.Message, "");
+                        GLOBAL_FORM.FRM_MSG_BOX_BTN.frmInit(ex.Message, "");
                         GLOBAL_FORM.FRM_MSG_BOX_BTN.ShowDialog();
                     }
                 }

@@ -288,7 +288,7 @@ namespace NetConfig
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "A8 Printer Setting by Ethernet";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this._FromClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this._FormClosing);
             this.Load += new System.EventHandler(this.frmSetEth_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmSetEth_Paint);
             this.ResumeLayout(false);

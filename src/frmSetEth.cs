@@ -143,7 +143,7 @@ namespace NetConfig
             }
         }
 
-        private void _FromClosing(object sender, FormClosingEventArgs e)
+        private void _FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
@@ -186,17 +186,13 @@ namespace NetConfig
             brushText = new SolidBrush(System.Drawing.Color.FromArgb(255, 255, 255));
             fontText = new Font("Microsoft Sans Serif", 10, FontStyle.Regular);
 
-            Brush brushHead = new SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0));
-            Font fontHead = new System.Drawing.Font("Microsoft Sans Serif", 13, System.Drawing.FontStyle.Regular);
-
-
             g = this.CreateGraphics();
             // The band ends at x=242, where the 28-wide exit button starts (242 + 28 = 270, the
             // client width).
             g.FillRectangle(brush, 0, 0, 242, 28);
 
             g.DrawString("A8 Printer Ethernet Settings", fontText, brushText, 8, 5);
-            g.Dispose(); brush.Dispose(); brushText.Dispose(); fontText.Dispose(); brushHead.Dispose(); fontHead.Dispose();
+            g.Dispose(); brush.Dispose(); brushText.Dispose(); fontText.Dispose();
         }
 
         private void btnFrmExit_Click(object sender, EventArgs e)
